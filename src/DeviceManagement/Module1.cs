@@ -13,17 +13,17 @@ namespace DeviceManagement
             int idwErrorCode = default;
             if ((Environment.GetCommandLineArgs().Length > 1))
             {
-                int portVar = 4370;
+                int port = 4370;
                 axCZKEM1 = new CZKEMClass();
-                string credentialsVar = Environment.GetCommandLineArgs()[1];
-                var ipPort = credentialsVar.IndexOf(":");
-                if ((ipPort > -1))
+                string ipAddress = Environment.GetCommandLineArgs()[1];
+                var colonIndex = ipAddress.IndexOf(":");
+                if ((colonIndex > -1))
                 {
-                    portVar = Convert.ToInt32(credentialsVar.Substring((ipPort + 1)));
-                    credentialsVar = credentialsVar.Substring(0, ipPort);
+                    port = Convert.ToInt32(ipAddress.Substring((colonIndex + 1)));
+                    ipAddress = ipAddress.Substring(0, colonIndex);
                 }
 
-                if (axCZKEM1.Connect_Net(credentialsVar, portVar) == true)
+                if (axCZKEM1.Connect_Net(ipAddress, port) == true)
                 {
                     int iMachineNumber = 1;
                     if ((Environment.GetCommandLineArgs().Length > 2))
